@@ -1,0 +1,528 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using MiteDor;
+using System.Windows.Forms.DataVisualization.Charting;
+using FTDataViewer.Properties;
+
+namespace FTDataViewer
+{
+    public partial class frmDataViewer : Form
+    {
+        private void graphColorsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+
+            for (int i = 0; i < legendColors.Length; i++)
+            {
+                legendColors[i].ForeColor = DEFAULT_COLORS[i];
+            }
+        }
+
+        private void graphSettingsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (frmGraphSettings frm = new frmGraphSettings(graphSettings))
+            {
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                {
+                    var heldGraphSettings = frm.returnValue;
+                    if (graphSettings.scalingLimit != heldGraphSettings.scalingLimit)
+                    {
+                        // Peaks are cleared only when the scaling limit changes. The comparison
+                        // has to run before graphSettings is overwritten on the next line. NaN
+                        // marks a channel with no peak yet.
+                        highestRecorded = new float[] { float.NaN, float.NaN, float.NaN, float.NaN, float.NaN, float.NaN };
+                        lowestRecorded = new float[] { float.NaN, float.NaN, float.NaN, float.NaN, float.NaN, float.NaN };
+                    }
+                    graphSettings = heldGraphSettings;
+
+                    // The loop bound comes from multichart. chLine.Series and lineTypes must hold
+                    // at least as many entries.
+                    for (int i = 0; i < multichart.Length; i++)
+                    {
+                        multichart[i].Series[0].BorderDashStyle = heldGraphSettings.lineTypes[i];
+                        chLine.Series[i].BorderDashStyle = heldGraphSettings.lineTypes[i];
+                    }
+
+                    updateTickGrid();
+                    numPoints = graphSettings.numPoints;
+                    // A running WinForms timer is stopped before its Interval changes and
+                    // restarted afterwards. A timer that was idle stays idle.
+                    if (graphSettings.sampleRate != tmrPlotTimer.Interval)
+                    {
+                        if (reading) tmrPlotTimer.Stop();
+
+                        tmrPlotTimer.Interval = graphSettings.sampleRate;
+                        if (reading) tmrPlotTimer.Start();
+                    }
+                }
+                // This sits outside the OK branch, so the current settings are also persisted when
+                // the dialog is cancelled.
+                var converted = graphSettings.toStringCollection();
+                Settings.Default.GraphSettings = converted;
+                Settings.Default.Save();
+                frm.Dispose();
+            }
+        }
+
+        private void graphSettingsToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            // Only the field is reset to defaults. Line styles, the timer interval and the stored
+            // settings stay as they are until the settings dialog is confirmed again.
+            graphSettings = new GraphSettingsValue();
+        }
+
+        private void initChart()
+        {
+            rescaleCharts();
+            for (int i = 0; i < 6; i++)
+            {
+                // Each of the four bar series gets one point per axis. processFTData addresses
+                // Points[0..5] directly, so these points must exist before the first sample
+                // arrives.
+                chBar.Series[0].Points.Add(new double[] { 0 });
+                chBar.Series[1].Points.Add(new double[] { 0 });
+                chBar.Series[2].Points.Add(new double[] { 0 });
+                chBar.Series[3].Points.Add(new double[] { 0 });
+            }
+
+            // Force bars are divided by this ratio so they can be drawn against the primary axis
+            // while being read on AxisY2. For example, if Y2 max is 1000 and Y max is 10, the
+            // ratio is 100, and a force of 500 is drawn at 5.
+            scaleFactor = chBar.ChartAreas[0].AxisY2.Maximum / chBar.ChartAreas[0].AxisY.Maximum;
+
+            for (int i = 0; i < 6; i++)
+            {
+                legendColors[i].ForeColor = DEFAULT_COLORS[i];
+
+                multichart[i].ChartAreas[0].AxisX.MajorGrid.LineColor = Color.LightGray;
+                multichart[i].ChartAreas[0].AxisY.MajorGrid.LineColor = Color.LightGray;
+                multichart[i].ChartAreas[0].AxisX.MinorGrid.LineColor = Color.LightGray;
+                multichart[i].ChartAreas[0].AxisY.MinorGrid.LineColor = Color.LightGray;
+            }
+
+            chLine.ChartAreas[0].AxisX.MajorGrid.LineColor = Color.LightGray;
+            chLine.ChartAreas[0].AxisY.MajorGrid.LineColor = Color.LightGray;
+            chLine.ChartAreas[0].AxisX.MinorGrid.LineColor = Color.LightGray;
+            chLine.ChartAreas[0].AxisY.MinorGrid.LineColor = Color.LightGray;
+        }
+
+        private void initTimers()
+        {
+            tmrPlotTimer = new System.Windows.Forms.Timer();
+            tmrLogTimer = new System.Windows.Forms.Timer();
+
+            tmrPlotTimer.Tick += tmrPlotTimer_Tick;
+            tmrLogTimer.Tick += tmrLogTimer_Tick;
+
+            tmrPlotTimer.Interval = 10;
+            tmrLogTimer.Interval = 50;
+            reading = false;
+
+            // Only the log timer starts here. The plot timer is left stopped and reading stays
+            // false.
+            tmrLogTimer.Start();
+        }
+
+        private void lblFxColor_Click(object sender, EventArgs e)
+        {
+            ColorDialog cd = new ColorDialog();
+            if (cd.ShowDialog() == DialogResult.OK)
+            {
+                lblFxColor.ForeColor = cd.Color;
+                updateChartColors();
+            }
+        }
+
+        private void lblFyColor_Click(object sender, EventArgs e)
+        {
+            ColorDialog cd = new ColorDialog();
+            if (cd.ShowDialog() == DialogResult.OK)
+            {
+                lblFyColor.ForeColor = cd.Color;
+                updateChartColors();
+            }
+        }
+
+        private void lblFzColor_Click(object sender, EventArgs e)
+        {
+            ColorDialog cd = new ColorDialog();
+            if (cd.ShowDialog() == DialogResult.OK)
+            {
+                lblFzColor.ForeColor = cd.Color;
+                updateChartColors();
+            }
+        }
+
+        private void lblTxColor_Click(object sender, EventArgs e)
+        {
+            ColorDialog cd = new ColorDialog();
+            if (cd.ShowDialog() == DialogResult.OK)
+            {
+                lblTxColor.ForeColor = cd.Color;
+                updateChartColors();
+            }
+        }
+
+        private void lblTyColor_Click(object sender, EventArgs e)
+        {
+            ColorDialog cd = new ColorDialog();
+            if (cd.ShowDialog() == DialogResult.OK)
+            {
+                lblTyColor.ForeColor = cd.Color;
+                updateChartColors();
+            }
+        }
+
+        private void lblTzColor_Click(object sender, EventArgs e)
+        {
+            ColorDialog cd = new ColorDialog();
+            if (cd.ShowDialog() == DialogResult.OK)
+            {
+                lblTzColor.ForeColor = cd.Color;
+                updateChartColors();
+            }
+        }
+
+        private void logEvent(string message, bool isError)
+        {
+            events.Add("(" + System.DateTime.Now.ToLongTimeString() + ") " + message);
+            // The badge counts only errors logged while the event panel is collapsed, so it shows
+            // errors not yet seen in the list.
+            if (isError && splitContainer2.Panel2Collapsed == true)
+            {
+                errorCount++;
+                btnEventLog.Text = "EventLog (" + errorCount.ToString() + ")";
+                btnEventLog2.Text = "EventLog (" + errorCount.ToString() + ")";
+            }
+        }
+
+        private void loggingSettingsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            var oldPath = logger?.GetFilePath();
+            using (frmLogging frm = new frmLogging(serial, oldPath))
+            {
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                {
+                    // The previous writer is disposed before being replaced. With no writer yet,
+                    // the ?. skips this step.
+                    logger?.Dispose();
+                    logger = new FTDataLogWriter(mySensor, frm.filename, frm.append);
+                    if (mySensor != null && reading)
+                    {
+                        btnStartStopLog.Enabled = true;
+                    }
+                }
+            }
+        }
+
+        private void lst_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            e.DrawFocusRectangle();
+            e.Graphics.DrawString(lstEvents.Items[e.Index].ToString(), e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+        }
+
+        private void lst_MeasureItem(object sender, MeasureItemEventArgs e)
+        {
+            // Items have variable height: the text is measured wrapped to the list width, so long
+            // messages take several lines.
+            e.ItemHeight = (int)e.Graphics.MeasureString(lstEvents.Items[e.Index].ToString(), lstEvents.Font, lstEvents.Width).Height;
+        }
+
+        private void openLogFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog ofd = new OpenFileDialog();
+            try
+            {
+                // logger may still be null here. The exception is swallowed and the dialog opens
+                // without a preset name.
+                ofd.FileName = logger.GetFilename();
+            }
+            catch
+            {
+                //do nothing
+            }
+
+            if (ofd.ShowDialog() == DialogResult.OK)
+            {
+                // Streaming is stopped before the file is loaded so live samples are not added to
+                // the charts that the loaded log fills.
+                if (reading) stopStreamAndLog();
+                string filename = ofd.FileName;
+
+                getChartDataFromFile(filename);
+            }
+        }
+
+        private void processFTData(float[] data)
+        {
+            // Only an empty array is rejected. The next loop reads indices 0 to 5, so any
+            // non-empty array must hold at least six values.
+            if (data.Length == 0)
+                return;
+
+
+            string dateTimeSstring = "HH:mm:ss.fff";
+            DateTime now = System.DateTime.Now;
+            timestamps.Add(now);
+            for (int i = 0; i < 6; i++)
+            {
+                // Rounds to five decimals before peak tracking, for example 1.234567 becomes
+                // 1.23457.
+                data[i] = float.Parse(data[i].ToString("n5"));
+
+                // Peaks are kept in sensor units and converted only for display. A unit change
+                // therefore rescales the shown peaks without resetting them.
+                if (data[i] > highestRecorded[i] || float.IsNaN(highestRecorded[i]))
+                {
+                    highestRecorded[i] = data[i];
+                    highestTimes[i] = now;
+                }
+                if (data[i] < lowestRecorded[i] || float.IsNaN(lowestRecorded[i]))
+                {
+                    lowestRecorded[i] = data[i];
+                    lowestTimes[i] = now;
+                }
+            }
+
+            float[] transformedMaximums = new float[6];
+            float[] transformedMinimums = new float[6];
+
+            // The bound is data.Length - 1, so one trailing element is never unit-converted or
+            // shown in the max/min labels.
+            for (int i = 0; i < data.Length - 1; i++)
+            {
+                if (i < 3)
+                {
+                    data[i] *= FORCE_TRANSFORMS[fUnit];
+                    transformedMaximums[i] = highestRecorded[i] * FORCE_TRANSFORMS[fUnit];
+                    transformedMinimums[i] = lowestRecorded[i] * FORCE_TRANSFORMS[fUnit];
+                }
+                else
+                {
+                    data[i] *= TORQUE_TRANSFORMS[tUnit];
+                    transformedMaximums[i] = highestRecorded[i] * TORQUE_TRANSFORMS[tUnit];
+                    transformedMinimums[i] = lowestRecorded[i] * TORQUE_TRANSFORMS[tUnit];
+                }
+                if (maxMinEnabled[i])
+                {
+                    maxMinTitles[i].Text = maxMinTitleStrings[i];
+                    if (i < 3)
+                    {
+                        maxMinLabels[i].Text = " Max: " + transformedMaximums[i].ToString() + " " + fUnits[fUnit] + "\n" + " Min: " + transformedMinimums[i].ToString() + " " + fUnits[fUnit];
+                        timeLabels[i].Text = highestTimes[i].ToString(dateTimeSstring) + "\n" + lowestTimes[i].ToString(dateTimeSstring);
+                    }
+                    else
+                    {
+                        maxMinLabels[i].Text = " Max: " + transformedMaximums[i].ToString() + " " + tUnits[tUnit] + "\n" + " Min: " + transformedMinimums[i].ToString() + " " + tUnits[tUnit];
+                        timeLabels[i].Text = highestTimes[i].ToString(dateTimeSstring) + "\n" + lowestTimes[i].ToString(dateTimeSstring);
+                    }
+                }
+                else
+                {
+                    maxMinLabels[i].Text = "";
+                    timeLabels[i].Text = "";
+                    maxMinTitles[i].Text = "";
+                }
+            }
+
+            for (int j = 0; j < runningAverage.Length; j++)
+            {
+                // Each sample adds data/supersampling, so after supersampling samples the sum is
+                // their mean. For example, with supersampling 4 and samples 2, 4, 6 and 8, the sum
+                // is 0.5 + 1 + 1.5 + 2 = 5. The values are already in display units.
+                runningAverage[j] += data[j] / graphSettings.supersampling;
+            }
+            supersamplingCounter++;
+
+            if (supersamplingCounter >= graphSettings.supersampling)
+            {
+                supersamplingCounter = 0;
+                for (int i = 0; i < highestPointIndices.Length; i++)
+                {
+                    if (runningAverage[i] > highestPointIndices[i])
+                        highestPointIndices[i] = runningAverage[i];
+                }
+
+                // Count-based window: trimming happens before the append. With numPoints at 100, a
+                // series holds up to 101 points afterwards. Each removal drops the first point
+                // from every chart and the oldest timestamp together.
+                while (graphSettings.xAxisType == true && chLine.Series[0].Points.Count > numPoints)
+                {
+                    for (int i = 0; i < multichart.Length; i++)
+                    {
+                        multichart[i].Series[0].Points.RemoveAt(0);
+                        chLine.Series[i].Points.RemoveAt(0);
+                    }
+                    timestamps.RemoveAt(0);
+                }
+
+                // Time-based window: numPoints is read as seconds. For example, 10 keeps points
+                // whose oldest timestamp is within 10 000 ms. timestamps[0] exists because a
+                // timestamp was added above.
+                while (graphSettings.xAxisType == false && (System.DateTime.Now - timestamps[0]).TotalMilliseconds > graphSettings.numPoints * 1000)
+                {
+                    for (int i = 0; i < multichart.Length; i++)
+                    {
+                        multichart[i].Series[0].Points.RemoveAt(0);
+                        chLine.Series[i].Points.RemoveAt(0);
+                    }
+                    timestamps.RemoveAt(0);
+                }
+
+                for (int i = 0; i < multichart.Length; i++)
+                {
+                    multichart[i].Series[0].Points.Add(new double[] { runningAverage[i] });
+                    chLine.Series[i].Points.Add(new double[] { runningAverage[i] });
+                }
+
+                // Bar positions run in reverse channel order. Bars 0 to 2 show Tz, Ty and Tx, and
+                // bars 3 to 5 show Fz, Fy and Fx, so the torque limit applies to the first three
+                // bars.
+                for (int i = 0; i < 6; i++)
+                {
+                    if (i < 3)
+                    {
+                        // Series 0 holds the in-range negative part and series 1 the negative
+                        // excess beyond the rating. Series 2 and 3 do the same for positive
+                        // values. Only one sign pair is non-zero at a time.
+                        double transformedMax = maxRatings[5 - i] * TORQUE_TRANSFORMS[tUnit];
+                        if (runningAverage[5 - i] > 0)
+                        {
+                            if (runningAverage[5 - i] > transformedMax)
+                            {
+                                chBar.Series[0].Points[i].SetValueY(0);
+                                chBar.Series[1].Points[i].SetValueY(0);
+                                chBar.Series[2].Points[i].SetValueY(transformedMax);
+                                chBar.Series[3].Points[i].SetValueY(runningAverage[5 - i] - transformedMax);
+                            }
+                            else
+                            {
+                                chBar.Series[0].Points[i].SetValueY(0);
+                                chBar.Series[1].Points[i].SetValueY(0);
+                                chBar.Series[2].Points[i].SetValueY(runningAverage[5 - i]);
+                                chBar.Series[3].Points[i].SetValueY(0);
+                            }
+                        }
+                        else if (data[5 - i] < -1.0 * transformedMax)
+                        {
+                            chBar.Series[0].Points[i].SetValueY(-1.0 * transformedMax);
+                            chBar.Series[1].Points[i].SetValueY(runningAverage[5 - i] - -1.0 * transformedMax);
+                            chBar.Series[2].Points[i].SetValueY(0);
+                            chBar.Series[3].Points[i].SetValueY(0);
+                        }
+                        else
+                        {
+                            chBar.Series[0].Points[i].SetValueY(runningAverage[5 - i]);
+                            chBar.Series[1].Points[i].SetValueY(0);
+                            chBar.Series[2].Points[i].SetValueY(0);
+                            chBar.Series[3].Points[i].SetValueY(0);
+                        }
+                    }
+                    else
+                    {
+                        // Force bars use the same split but divided by scaleFactor, so they line
+                        // up with the secondary axis.
+                        double transformedMax = maxRatings[5 - i] * FORCE_TRANSFORMS[fUnit];
+                        if (runningAverage[5 - i] > 0)
+                        {
+                            if (runningAverage[5 - i] > transformedMax)
+                            {
+                                chBar.Series[0].Points[i].SetValueY(0);
+                                chBar.Series[1].Points[i].SetValueY(0);
+                                chBar.Series[2].Points[i].SetValueY(transformedMax / scaleFactor);
+                                chBar.Series[3].Points[i].SetValueY((runningAverage[5 - i] - transformedMax) / scaleFactor);
+                            }
+                            else
+                            {
+                                chBar.Series[0].Points[i].SetValueY(0);
+                                chBar.Series[1].Points[i].SetValueY(0);
+                                chBar.Series[2].Points[i].SetValueY(runningAverage[5 - i] / scaleFactor);
+                                chBar.Series[3].Points[i].SetValueY(0);
+                            }
+                        }
+                        else if (data[5 - i] < -1.0 * transformedMax)
+                        {
+                            chBar.Series[0].Points[i].SetValueY(-1.0 * transformedMax / scaleFactor);
+                            chBar.Series[1].Points[i].SetValueY((runningAverage[5 - i] - -1.0 * transformedMax) / scaleFactor);
+                            chBar.Series[2].Points[i].SetValueY(0);
+                            chBar.Series[3].Points[i].SetValueY(0);
+                        }
+                        else
+                        {
+                            chBar.Series[0].Points[i].SetValueY(runningAverage[5 - i] / scaleFactor);
+                            chBar.Series[1].Points[i].SetValueY(0);
+                            chBar.Series[2].Points[i].SetValueY(0);
+                            chBar.Series[3].Points[i].SetValueY(0);
+                        }
+                    }
+                }
+
+                // A new array starts the next averaging batch from zero.
+                runningAverage = new float[6];
+
+                rescaleCharts();
+            }
+
+            txtFx.Text = data[0].ToString("0.000");
+            txtFy.Text = data[1].ToString("0.000");
+            txtFz.Text = data[2].ToString("0.000");
+            txtTx.Text = data[3].ToString("0.000");
+            txtTy.Text = data[4].ToString("0.000");
+            txtTz.Text = data[5].ToString("0.000");
+
+            string[] names = { "Fx", "Fy", "Fz", "Tx", "Ty", "Tz" };
+
+            // Warnings use the single current sample, not the average. Every sample outside
+            // ±rating logs one error event.
+            for (int i = 0; i < names.Length; i++)
+            {
+                double transformedMax;
+                if (i < 3)
+                {
+                    transformedMax = maxRatings[i] * FORCE_TRANSFORMS[fUnit];
+                }
+                else
+                {
+                    transformedMax = maxRatings[i] * TORQUE_TRANSFORMS[tUnit];
+                }
+
+                if (data[i] > transformedMax)
+                {
+                    logEvent(names[i] + " has exceeded its max rating. Max rating for " + names[i] + " is: " + transformedMax.ToString() + "   Current reading is: " + data[i].ToString(), true);
+                }
+                if (data[i] < -1.0 * transformedMax)
+                {
+                    logEvent(names[i] + " has exceeded its min rating. Min rating for " + names[i] + " is: " + (-1.0 * transformedMax).ToString() + "   Current reading is: " + data[i].ToString(), true);
+                }
+            }
+        }
+
+        private void processGageData(float[] data)
+        {
+            //Process Gage Data
+            for (int i = 0; i < gageBoxes.Length; i++)
+            {
+                if (i < data.Length - 1)
+                {
+                    // "F99" writes the value in plain decimals with no exponent. Trimming trailing
+                    // zeros and the point turns 2.5000… into "2.5".
+                    gageBoxes[i].Text = data[i].ToString("F99").TrimEnd('0', '.');
+                }
+                else
+                {
+                    // Boxes beyond the available channels are hidden. The last element of data is
+                    // never shown as a gage, and nothing here makes a hidden box visible again.
+                    gageBoxes[i].Visible = false;
+                    gageLabels[i].Visible = false;
+                }
+            }
+        }
+
+        private void rbFT_CheckedChanged(object sender, EventArgs e)
+        {
+
+        }
+
+    }
+}
