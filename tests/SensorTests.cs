@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading;
+using System.Windows.Forms;
 using ATINetFT;
 using MiteDor;
 using SensorStandIn;
@@ -22,7 +23,11 @@ namespace Tests
 
         internal static void waitFor(Func<bool> condition)
         {
-            for (int i = 0; i < 300 && !condition(); i++) Thread.Sleep(10);
+            for (int i = 0; i < 300 && !condition(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
             Assert.True(condition());
         }
 

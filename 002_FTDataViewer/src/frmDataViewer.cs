@@ -1,5 +1,9 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using MiteDor;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -9,6 +13,285 @@ namespace FTDataViewer
 {
     public partial class frmDataViewer : Form
     {
+        static readonly Color[] DEFAULT_COLORS = { Color.Red, Color.Green, Color.Blue, Color.DarkOrange, Color.Purple, Color.Teal };
+        static readonly float[] FORCE_TRANSFORMS = { N_SCALE_VALUE, N_TO_KN, N_TO_LBF, N_TO_KGF, N_TO_GF, N_TO_KLBF };
+        static readonly float[] TORQUE_TRANSFORMS = { NM_SCALE_VALUE, NM_TO_NMM, NM_TO_KNM, NM_TO_LBFFT, NM_TO_KGFCM, NM_TO_LBFIN };
+
+        private bool displayGages; //gages are read instead of forces and torques
+        private int errorCount; //errors logged while the event log is hidden
+        private ArrayList events = new ArrayList(); //events waiting for tmrLogTimer to show them
+        private int fUnit;
+        private readonly string[] fUnits = { "N", "kN", "lbf", "kgf", "gf", "klbf" };
+        private Label[] gageLabels;
+        private TextBox[] gageBoxes;
+        private GraphSettingsValue graphSettings = new GraphSettingsValue();
+        private float[] highestPointIndices = new float[6];
+        private float[] highestRecorded = { float.NaN, float.NaN, float.NaN, float.NaN, float.NaN, float.NaN };
+        private DateTime[] highestTimes = new DateTime[6];
+        private Label[] legendColors;
+        private CheckBox[] legendLabels;
+        private FTDataLogWriter logger;
+        private bool logging;
+        private float[] lowestRecorded = { float.NaN, float.NaN, float.NaN, float.NaN, float.NaN, float.NaN };
+        private DateTime[] lowestTimes = new DateTime[6];
+        private bool[] maxMinEnabled = new bool[6];
+        private Label[] maxMinLabels;
+        private Label[] maxMinTitles;
+        private readonly string[] maxMinTitleStrings = { "Fx", "Fy", "Fz", "Tx", "Ty", "Tz" };
+        private float[] maxRatings = new float[6];
+        private Chart[] multichart;
+        private IIxleDex mySensor;
+        private int numPoints;
+        private bool reading;
+        private float[] runningAverage = new float[6];
+        private double scaleFactor; //force over torque range of the bar chart
+        private string serial;
+        private int supersamplingCounter;
+        private Label[] timeLabels;
+        private List<DateTime> timestamps = new List<DateTime>();
+        private Timer tmrLogTimer;
+        private Timer tmrPlotTimer;
+        private float[] toolSettings = new float[6];
+        private int tUnit;
+        private readonly string[] tUnits = { "N-m", "N-mm", "kN-m", "lbf-ft", "kgf-cm", "lbf-in" };
+
+        public frmDataViewer()
+        {
+            InitializeComponent();
+
+            multichart = new Chart[] { ch_fx, ch_fy, ch_fz, ch_tx, ch_ty, ch_tz };
+            legendColors = new Label[] { lblFxColor, lblFyColor, lblFzColor, lblTxColor, lblTyColor, lblTzColor };
+            legendLabels = new CheckBox[] { cbFxEnabled, cbFyEnabled, cbFzEnabled, cbTxEnabled, cbTyEnabled, cbTzEnabled };
+            maxMinTitles = new Label[] { lblFxTitle, lblFyTitle, lblFzTitle, lblTxTitle, lblTyTitle, lblTzTitle };
+            maxMinLabels = new Label[] { lblFxMaxMin, lblFyMaxMin, lblFzMaxMin, lblTxMaxMin, lblTyMaxMin, lblTzMaxMin };
+            timeLabels = new Label[] { lblFxTime, lblFyTime, lblFzTime, lblTxTime, lblTyTime, lblTzTime };
+            gageBoxes = new TextBox[] { txtG0, txtG1, txtG2, txtG3, txtG4, txtG5 };
+            gageLabels = new Label[] { lblG0, lblG1, lblG2, lblG3, lblG4, lblG5 };
+
+            // Graph settings saved by the settings dialog are read back at start
+            if (Settings.Default.GraphSettings != null)
+            {
+                graphSettings = new GraphSettingsValue(Settings.Default.GraphSettings);
+            }
+            numPoints = graphSettings.numPoints;
+            for (int i = 0; i < multichart.Length; i++)
+            {
+                multichart[i].Series[0].BorderDashStyle = graphSettings.lineTypes[i];
+                chLine.Series[i].BorderDashStyle = graphSettings.lineTypes[i];
+            }
+            cbForceUnit.Items.AddRange(fUnits);
+            cbTorqueUnit.Items.AddRange(tUnits);
+
+            initTimers();
+            initChart();
+            updateChartColors();
+            updateTickGrid();
+            SetToolTips();
+            updateUnitLabels();
+        }
+
+        private void btnBias_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                mySensor.bias();
+                logEvent("Sensor biased.", false);
+            }
+            catch (Exception ex)
+            {
+                logEvent(ex.Message, true);
+            }
+        }
+
+        private void btnCollapse_Click(object sender, EventArgs e)
+        {
+            splitContainer1.Panel1Collapsed = !splitContainer1.Panel1Collapsed;
+            btnCollapse.Text = splitContainer1.Panel1Collapsed ? ">>" : "<<";
+        }
+
+        // Shows or hides the event log; showing it clears the count of unseen errors
+        private void btnEventLog_Click(object sender, EventArgs e)
+        {
+            splitContainer2.Panel2Collapsed = !splitContainer2.Panel2Collapsed;
+            if (!splitContainer2.Panel2Collapsed)
+            {
+                errorCount = 0;
+                btnEventLog.Text = "EventLog";
+                btnEventLog2.Text = "EventLog";
+            }
+        }
+
+        private void btnMaxMin_Click(object sender, EventArgs e)
+        {
+            for (int i = 0; i < maxMinEnabled.Length; i++)
+            {
+                maxMinEnabled[i] = !maxMinEnabled[i];
+            }
+            rescaleCharts();
+        }
+
+        private void btnStartStop_Click(object sender, EventArgs e)
+        {
+            if (reading)
+            {
+                stopStreamAndLog();
+                return;
+            }
+
+            displayGages = rbGage.Checked;
+            try
+            {
+                if (displayGages)
+                {
+                    mySensor.streamGage();
+                }
+                else
+                {
+                    mySensor.streamFT();
+                }
+            }
+            catch (Exception ex)
+            {
+                logEvent(ex.Message, true);
+                return;
+            }
+
+            reading = true;
+            btnStartStop.Text = "Stop Reading";
+            btnStartStopLog.Enabled = logger != null;
+            tmrPlotTimer.Interval = graphSettings.sampleRate;
+            tmrPlotTimer.Start();
+        }
+
+        private void btnStartStopLog_Click(object sender, EventArgs e)
+        {
+            if (logging)
+            {
+                logger.Stop();
+                logging = false;
+                btnStartStopLog.Text = "Start Logging";
+                loggingSettingsToolStripMenuItem.Enabled = true;
+                logEvent("Logging stopped.", false);
+                return;
+            }
+
+            try
+            {
+                logger.Start();
+            }
+            catch (Exception ex)
+            {
+                logEvent(ex.Message, true);
+                return;
+            }
+            logging = true;
+            btnStartStopLog.Text = "Stop Logging";
+            loggingSettingsToolStripMenuItem.Enabled = false;
+            logEvent("Logging to " + logger.GetFilename(), false);
+        }
+
+        private void btnUnbias_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                mySensor.unbias();
+                logEvent("Sensor unbiased.", false);
+            }
+            catch (Exception ex)
+            {
+                logEvent(ex.Message, true);
+            }
+        }
+
+        // Hides or shows an axis in the line charts; rescaleCharts reads multichart[i].Enabled
+        private void cbEnabled_CheckedChanged(object sender, EventArgs e)
+        {
+            int i = Array.IndexOf(legendLabels, sender);
+            multichart[i].Enabled = legendLabels[i].Checked;
+            multichart[i].Series[0].Enabled = legendLabels[i].Checked;
+            chLine.Series[i].Enabled = legendLabels[i].Checked;
+            rescaleCharts();
+        }
+
+        // Display units only: the sensor stays in SI
+        private void cbForceUnit_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            fUnit = cbForceUnit.SelectedIndex;
+            updateUnitLabels();
+            rescaleCharts();
+        }
+
+        private void cbTorqueUnit_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            tUnit = cbTorqueUnit.SelectedIndex;
+            updateUnitLabels();
+            rescaleCharts();
+        }
+
+        private void checkStatus(uint status)
+        {
+            if (status != 0)
+            {
+                logEvent("Sensor status error: 0x" + status.ToString("X8"), true);
+            }
+        }
+
+        // Takes a newly connected sensor and puts it in SI units
+        internal void connect(IIxleDex sensor)
+        {
+            if (reading) stopStreamAndLog();
+            logger?.Dispose();
+            logger = null;
+
+            mySensor = sensor;
+            serial = mySensor.GetSerialNumber();
+            maxRatings = mySensor.readMaxRatings();
+            fUnit = 0;
+            tUnit = 0;
+            updateUnits();
+            updateUnitLabels();
+            rescaleCharts();
+
+            btnStartStop.Enabled = true;
+            btnBias.Enabled = true;
+            btnUnbias.Enabled = true;
+            loggingSettingsToolStripMenuItem.Enabled = true;
+            sensorSettingsToolStripMenuItem.Enabled = true;
+            sensorInfoToolStripMenuItem.Enabled = true;
+            viewWebpageToolStripMenuItem.Enabled = true;
+            logEvent("Connected to " + mySensor.getSensorType() + " " + serial + " at " + mySensor.getPortName(), false);
+        }
+
+        // Plots the rows of a log file written by FTDataLogWriter
+        private void getChartDataFromFile(string filename)
+        {
+            try
+            {
+                string[] lines = File.ReadAllLines(filename);
+                if (lines.Length < 7 || !lines[0].StartsWith("Start Time: "))
+                {
+                    throw new InvalidDataException("Not a log file.");
+                }
+                foreach (string line in lines.Skip(7))
+                {
+                    // Status (hex), RDT sequence, F/T sequence, Fx .. Tz, time
+                    string[] fields = line.Split(',');
+                    float[] data = new float[7];
+                    for (int i = 0; i < 6; i++)
+                    {
+                        data[i] = float.Parse(fields[3 + i]);
+                    }
+                    data[6] = Convert.ToUInt32(fields[0], 16);
+                    processFTData(data);
+                }
+                logEvent("Opened log file " + filename, false);
+            }
+            catch (Exception ex)
+            {
+                logEvent("Unable to open log file " + filename + ": " + ex.Message, true);
+            }
+        }
+
         private void graphColorsToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
@@ -16,6 +299,7 @@ namespace FTDataViewer
             {
                 legendColors[i].ForeColor = DEFAULT_COLORS[i];
             }
+            updateChartColors();
         }
 
         private void graphSettingsToolStripMenuItem_Click(object sender, EventArgs e)

@@ -62,7 +62,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class ChartArea
     {
-        public string Name { get; set; } = "";
+        public ChartArea(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; set; }
         public Axis AxisX { get; } = new Axis();
         public Axis AxisY { get; } = new Axis();
         public Axis AxisX2 { get; } = new Axis();
@@ -95,7 +100,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class Series
     {
-        public string Name { get; set; } = "";
+        public Series(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; set; }
         public string ChartArea { get; set; } = "";
         public SeriesChartType ChartType { get; set; }
         public Color Color { get; set; } = Color.Black;
