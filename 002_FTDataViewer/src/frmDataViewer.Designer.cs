@@ -119,6 +119,8 @@ namespace FTDataViewer
             this.flpBottom = new FlowLayoutPanel();
             this.btnCollapse = new Button();
             this.btnEventLog2 = new Button();
+            this.splitContainer1.SuspendLayout();
+            this.splitContainer2.SuspendLayout();
             this.SuspendLayout();
             // menuStrip1
             this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.fileToolStripMenuItem, this.sensorToolStripMenuItem, this.graphToolStripMenuItem });
@@ -531,9 +533,9 @@ namespace FTDataViewer
             this.splitContainer2.Orientation = Orientation.Horizontal;
             this.splitContainer2.Panel1.Controls.Add(this.tabCharts);
             this.splitContainer2.Panel2.Controls.Add(this.lstEvents);
-            this.splitContainer2.Panel2Collapsed = true;
             this.splitContainer2.Size = new Size(756, 700);
             this.splitContainer2.SplitterDistance = 520;
+            this.splitContainer2.Panel2Collapsed = true;
             this.splitContainer2.Name = "splitContainer2";
             // lstEvents
             this.lstEvents.Dock = DockStyle.Fill;
@@ -662,6 +664,8 @@ namespace FTDataViewer
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "frmDataViewer";
             this.Text = "FT Data Viewer";
+            this.splitContainer1.ResumeLayout(false);
+            this.splitContainer2.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
