@@ -790,8 +790,8 @@ namespace FTDataViewer
                 if (i < data.Length - 1)
                 {
                     // "F99" writes the value in plain decimals with no exponent. Trimming trailing
-                    // zeros and the point turns 2.5000… into "2.5".
-                    gageBoxes[i].Text = data[i].ToString("F99").TrimEnd('0', '.');
+                    // zeros, then the point, turns 2.5000… into "2.5" and 2000.000… into "2000".
+                    gageBoxes[i].Text = data[i].ToString("F99").TrimEnd('0').TrimEnd('.');
                 }
                 else
                 {
