@@ -75,7 +75,7 @@ namespace FTDataViewer
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
             this.Controls.Add(this.flpMain);
-            this.ClientSize = new Size(360, 130);
+            this.ClientSize = new Size(290, 110);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.Name = "frmSensorSettings";
             this.StartPosition = FormStartPosition.CenterParent;

@@ -56,7 +56,7 @@ namespace FTDataViewer
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
             this.Controls.Add(this.flpMain);
-            this.ClientSize = new Size(260, 230);
+            this.ClientSize = new Size(200, 280);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.Name = "frmToolTransformation";
             this.StartPosition = FormStartPosition.CenterParent;
