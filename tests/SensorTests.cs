@@ -103,7 +103,7 @@ namespace Tests
         [InlineData(28, true, "setiirshift")]
         public void FilterRateAndUnitsAreSetOnTheSensor(int host, bool axia, string filterName)
         {
-            standIn(host, axia, 1, 0, 0, 0, 0, 0);
+            Sensor standInSensor = standIn(host, axia, 1, 0, 0, 0, 0, 0);
             NetFTSensor sensor = new NetFTSensor("127.0.0." + host);
             Assert.Equal("No Filter", sensor.getFilterOptions()[0]);
             sensor.setFilter(3);
@@ -114,6 +114,8 @@ namespace Tests
             waitFor(() => frameIs(sensor, 1));
             sensor.setRDTRate(50);
             Assert.Equal(50u, sensor.getRDTRate());
+            standInSensor.load = new double[] { 2, 0, 0, 0, 0, 0 };
+            waitFor(() => frameIs(sensor, 2));
 
             sensor.setForceUnits(1);
             sensor.setTorqueUnits(2);

@@ -623,6 +623,10 @@ namespace MiteDor
 
             if (restart)
             {
+                // The stopped worker reports its end later, on the caller's thread, and stays busy until
+                // then, so the restarted stream gets a worker of its own.
+                bckgndNetData = new BackgroundWorker { WorkerSupportsCancellation = true, WorkerReportsProgress = true };
+                bckgndNetData.DoWork += new DoWorkEventHandler(bckgndNetData_DoWork);
                 if (ftData)
                     streamFT();
                 else
