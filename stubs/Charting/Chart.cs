@@ -70,9 +70,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public string Name { get; set; }
         public Axis AxisX { get; } = new Axis();
         public Axis AxisY { get; } = new Axis();
-        public Axis AxisX2 { get; } = new Axis();
         public Axis AxisY2 { get; } = new Axis();
-        public Axis[] Axes => new[] { AxisX, AxisY, AxisX2, AxisY2 };
+        public Axis[] Axes => new[] { AxisX, AxisY, new Axis(), AxisY2 }; // X, Y, X2 (unused), Y2
 
         public void RecalculateAxesScale()
         {
