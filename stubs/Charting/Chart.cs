@@ -1,6 +1,7 @@
 // Stand-in for the chart control of System.Windows.Forms.DataVisualization, which Mono leaves
 // unimplemented: only the members the viewer uses, drawn plainly (areas side by side, line series as
-// polylines over the axis range, bar series as horizontal bars, strip lines as dashed lines).
+// polylines over the axis range, an unset end taken from the points shown, bar series as horizontal bars,
+// strip lines as dashed lines).
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -51,13 +52,23 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public AxisScaleView ScaleView { get; } = new AxisScaleView();
         public List<StripLine> StripLines { get; } = new List<StripLine>();
 
-        // Position of a value between Minimum (at from) and Maximum (at to)
-        internal float map(double value, float from, float to)
+        private double low, high;
+
+        // The ends drawn: Minimum and Maximum, or where one is unset, the smallest or largest value shown
+        internal void scale(IEnumerable<double> values)
         {
-            return (float)(from + (to - from) * (value - Minimum) / (Maximum - Minimum));
+            List<double> shown = values.DefaultIfEmpty(double.NaN).ToList();
+            low = double.IsNaN(Minimum) ? shown.Min() : Minimum;
+            high = double.IsNaN(Maximum) ? shown.Max() : Maximum;
         }
 
-        internal bool drawable => Maximum > Minimum;
+        // Position of a value between the low end (at from) and the high end (at to)
+        internal float map(double value, float from, float to)
+        {
+            return (float)(from + (to - from) * (value - low) / (high - low));
+        }
+
+        internal bool drawable => high > low;
     }
 
     public class ChartArea
@@ -151,6 +162,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 g.SetClip(frame);
                 var series = Series.Where(s => s.Enabled && (s.ChartArea == area.Name || s.ChartArea == "" && a == 0)).ToList();
                 double[] stacked = new double[series.Select(s => s.Points.Count).DefaultIfEmpty().Max()];
+                // The points a series shows: of a line series, the last ScaleView.Size of them
+                Func<Series, IEnumerable<DataPoint>> shown = s => s.ChartType != SeriesChartType.Line || double.IsNaN(area.AxisX.ScaleView.Size) ? s.Points
+                    : s.Points.Skip(Math.Max(0, s.Points.Count - (int)area.AxisX.ScaleView.Size));
+                area.AxisY.scale(series.Where(s => s.YAxisType == AxisType.Primary).SelectMany(shown).Select(p => p.y));
+                area.AxisY2.scale(series.Where(s => s.YAxisType == AxisType.Secondary).SelectMany(shown).Select(p => p.y));
                 foreach (Series s in series)
                 {
                     Axis axis = s.YAxisType == AxisType.Secondary ? area.AxisY2 : area.AxisY;
@@ -158,8 +174,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     if (s.ChartType == SeriesChartType.Line)
                     {
                         double size = double.IsNaN(area.AxisX.ScaleView.Size) ? s.Points.Count : area.AxisX.ScaleView.Size;
-                        int count = (int)Math.Min(size, s.Points.Count);
-                        PointF[] line = s.Points.Skip(s.Points.Count - count).Select((p, i) => new PointF(frame.Left + i * frame.Width / (float)Math.Max(1, size - 1),
+                        PointF[] line = shown(s).Select((p, i) => new PointF(frame.Left + i * frame.Width / (float)Math.Max(1, size - 1),
                             axis.map(p.y, frame.Bottom, frame.Top))).ToArray();
                         using (Pen p = pen(s.Color, s.BorderWidth, s.BorderDashStyle))
                         {
