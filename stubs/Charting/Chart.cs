@@ -1,7 +1,7 @@
 // Stand-in for the chart control of System.Windows.Forms.DataVisualization, which Mono leaves
 // unimplemented: only the members the viewer uses, drawn plainly (areas side by side, line series as
-// polylines over the axis range, an unset end taken from the points shown, bar series as horizontal bars,
-// strip lines as dashed lines).
+// polylines over the axis range, an unset end taken from the points shown, stacked bar series as
+// horizontal bars, strip lines as dashed lines).
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -11,7 +11,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 {
     public enum ChartDashStyle { NotSet, Dash, DashDot, DashDotDot, Dot, Solid }
 
-    public enum SeriesChartType { Line, Bar, StackedBar }
+    public enum SeriesChartType { Line, StackedBar }
 
     public enum AxisType { Primary, Secondary }
 
@@ -182,17 +182,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
                         }
                         continue;
                     }
-                    // Bars run from zero (or the end of the series stacked before), point 0 at the bottom
+                    // Bars run from the end of the series stacked before, point 0 at the bottom
                     float row = frame.Height / Math.Max(1, s.Points.Count);
                     for (int i = 0; i < s.Points.Count; i++)
                     {
-                        double start = s.ChartType == SeriesChartType.StackedBar ? stacked[i] : 0;
-                        float x0 = axis.map(start, frame.Left, frame.Right), x1 = axis.map(start + s.Points[i].y, frame.Left, frame.Right);
+                        float x0 = axis.map(stacked[i], frame.Left, frame.Right), x1 = axis.map(stacked[i] + s.Points[i].y, frame.Left, frame.Right);
                         using (Brush b = new SolidBrush(s.Points[i].Color.IsEmpty ? s.Color : s.Points[i].Color))
                         {
                             g.FillRectangle(b, Math.Min(x0, x1), frame.Bottom - (i + 0.8f) * row, Math.Abs(x1 - x0), row * 0.6f);
                         }
-                        if (s.ChartType == SeriesChartType.StackedBar) stacked[i] += s.Points[i].y;
+                        stacked[i] += s.Points[i].y;
                     }
                 }
                 foreach (Axis axis in new[] { area.AxisY, area.AxisY2 }.Where(x => x.drawable))

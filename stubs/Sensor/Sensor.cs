@@ -82,8 +82,7 @@ namespace SensorStandIn
         // F/T counts in the current units less the bias, then the raw gages
         private int[] counts(bool gages)
         {
-            double[] values = load.ToArray();
-            return values.Select((v, i) => gages ? clamp(v * 1000, GAGE_LIMIT)
+            return load.Select((v, i) => gages ? clamp(v * 1000, GAGE_LIMIT)
                 : clamp(v * (i < 3 ? FORCE_FACTORS[forceUnit] : TORQUE_FACTORS[torqueUnit]) * COUNTS_PER_UNIT, int.MaxValue) - bias[i]).ToArray();
         }
 
