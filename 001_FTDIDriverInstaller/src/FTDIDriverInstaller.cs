@@ -52,31 +52,40 @@ namespace FTDIDriverInstaller
                 string zipPath = Path.Combine(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName, "CDM21228_Setup.zip");
                 DirectoryInfo temporaryDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
 
-                ZipFile.ExtractToDirectory(zipPath, temporaryDirectory.FullName);
-
-                // Only the first .exe at the top level of the archive is run. If there is none,
-                // nothing is installed and the folder is still removed.
-                FileInfo installerFile = temporaryDirectory.GetFiles("*.exe").FirstOrDefault();
-                if (installerFile != null && installerFile.Exists)
+                bool setupRunning = false;
+                try
                 {
-                    using (Process process = new Process())
-                    {
-                        process.StartInfo.UseShellExecute = false;
-                        process.StartInfo.CreateNoWindow = true;
-                        process.StartInfo.RedirectStandardOutput = true;
-                        process.StartInfo.RedirectStandardError = true;
-                        process.StartInfo.FileName = "cmd.exe";
-                        // The doubled quotes keep a path with spaces intact, because cmd /c strips
-                        // the outer pair before running the command.
-                        process.StartInfo.Arguments = $"/c \"\"{installerFile.FullName}\"\"";
+                    ZipFile.ExtractToDirectory(zipPath, temporaryDirectory.FullName);
 
-                        process.Start();
-                        process.WaitForExit(600000); // Wait for up to 10 minutes
+                    // Only the first .exe at the top level of the archive is run. If there is none,
+                    // nothing is installed and the folder is still removed.
+                    FileInfo installerFile = temporaryDirectory.GetFiles("*.exe").FirstOrDefault();
+                    if (installerFile != null && installerFile.Exists)
+                    {
+                        using (Process process = new Process())
+                        {
+                            process.StartInfo.UseShellExecute = false;
+                            process.StartInfo.CreateNoWindow = true;
+                            process.StartInfo.RedirectStandardOutput = true;
+                            process.StartInfo.RedirectStandardError = true;
+                            process.StartInfo.FileName = "cmd.exe";
+                            // The doubled quotes keep a path with spaces intact, because cmd /c strips
+                            // the outer pair before running the command.
+                            process.StartInfo.Arguments = $"/c \"\"{installerFile.FullName}\"\"";
+
+                            process.Start();
+                            // Both streams are read, so the setup never waits on a full pipe
+                            process.BeginOutputReadLine();
+                            process.BeginErrorReadLine();
+                            setupRunning = !process.WaitForExit(600000); // Wait for up to 10 minutes
+                        }
                     }
                 }
-
-                // Cleanup
-                temporaryDirectory.Delete(true);
+                finally
+                {
+                    // Cleanup, unless the setup still runs from the folder
+                    if (!setupRunning) temporaryDirectory.Delete(true);
+                }
             }
         }
 
