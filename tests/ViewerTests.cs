@@ -128,6 +128,33 @@ namespace Tests
         }
 
         [Fact]
+        public void TimeAxisWithSupersamplingKeepsItsPoints()
+        {
+            standIn(37, false, 100, -200, 300, 10, -20, 30);
+            using (frmDataViewer viewer = connected(37))
+            {
+                // A time axis of one second, ten samples a point
+                whenShown<frmGraphSettings>(dialog =>
+                {
+                    find<CheckBox>(dialog, "cbFrames").Checked = false;
+                    find<NumericUpDown>(dialog, "numNumPoints").Value = 1;
+                    find<NumericUpDown>(dialog, "numSupersampling").Value = 10;
+                    press(dialog, "OK");
+                });
+                click(viewer, "graphSettingsToolStripMenuItem");
+                startReading(viewer);
+                DateTime until = DateTime.Now.AddSeconds(2);
+                waitFor(() => DateTime.Now > until);
+                int points = find<Chart>(viewer, "chLine").Series[0].Points.Count;
+                // The saved settings go back to the defaults
+                click(viewer, "graphSettingsToolStripMenuItem1");
+                whenShown<frmGraphSettings>(dialog => press(dialog, "Cancel"));
+                click(viewer, "graphSettingsToolStripMenuItem");
+                Assert.NotEqual(0, points);
+            }
+        }
+
+        [Fact]
         public void GageButtonReadsTheGages()
         {
             standIn(33, false, 1, -2, 3, -4, 5, -6);

@@ -296,6 +296,7 @@ namespace FTDataViewer
         {
             frmConnection myConnection = new frmConnection(this);
             myConnection.ShowDialog();
+            myConnection.Dispose();
         }
 
         // Function to stop streaming and logging 

@@ -504,7 +504,8 @@ namespace FTDataViewer
         {
             e.DrawBackground();
             e.DrawFocusRectangle();
-            e.Graphics.DrawString(lstEvents.Items[e.Index].ToString(), e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+            using (SolidBrush brush = new SolidBrush(e.ForeColor))
+                e.Graphics.DrawString(lstEvents.Items[e.Index].ToString(), e.Font, brush, e.Bounds);
         }
 
         private void lst_MeasureItem(object sender, MeasureItemEventArgs e)
@@ -549,7 +550,6 @@ namespace FTDataViewer
 
             string dateTimeSstring = "HH:mm:ss.fff";
             DateTime now = System.DateTime.Now;
-            timestamps.Add(now);
             for (int i = 0; i < 6; i++)
             {
                 // Rounds to five decimals before peak tracking, for example 1.234567 becomes
@@ -623,6 +623,7 @@ namespace FTDataViewer
             if (supersamplingCounter >= graphSettings.supersampling)
             {
                 supersamplingCounter = 0;
+                timestamps.Add(now); //One timestamp for each point plotted
                 for (int i = 0; i < highestPointIndices.Length; i++)
                 {
                     if (runningAverage[i] > highestPointIndices[i])
@@ -689,7 +690,7 @@ namespace FTDataViewer
                                 chBar.Series[3].Points[i].SetValueY(0);
                             }
                         }
-                        else if (data[5 - i] < -1.0 * transformedMax)
+                        else if (runningAverage[5 - i] < -1.0 * transformedMax)
                         {
                             chBar.Series[0].Points[i].SetValueY(-1.0 * transformedMax);
                             chBar.Series[1].Points[i].SetValueY(runningAverage[5 - i] - -1.0 * transformedMax);
@@ -726,7 +727,7 @@ namespace FTDataViewer
                                 chBar.Series[3].Points[i].SetValueY(0);
                             }
                         }
-                        else if (data[5 - i] < -1.0 * transformedMax)
+                        else if (runningAverage[5 - i] < -1.0 * transformedMax)
                         {
                             chBar.Series[0].Points[i].SetValueY(-1.0 * transformedMax / scaleFactor);
                             chBar.Series[1].Points[i].SetValueY((runningAverage[5 - i] - -1.0 * transformedMax) / scaleFactor);
