@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using ATINetFT;
 using MiteDor;
@@ -54,10 +55,14 @@ namespace Tests
         [Fact]
         public void StreamFTReturnsTheLoadAndSilenceThrowsOnce()
         {
-            standIn(23, false, 1.5, -2, 3, 0.25, -0.5, 4);
+            Sensor netFT = standIn(23, false, 1.5, -2, 3, 0.25, -0.5, 4);
             NetFTSensor sensor = new NetFTSensor("127.0.0.23");
             sensor.streamFT();
             waitFor(() => frameIs(sensor, 1.5f, -2, 3, 0.25f, -0.5f, 4, 0));
+            // Started again while it streams, the stream goes on being read
+            sensor.streamFT();
+            netFT.load = new double[] { 7, 0, 0, 0, 0, 0 };
+            waitFor(() => frameIs(sensor, 7));
             new NetFT(IPAddress.Parse("127.0.0.23")).stopRDTOutput();
             Thread.Sleep(1500);
             Exception silence = Assert.ThrowsAny<Exception>(() => sensor.readNextFrame());
@@ -81,7 +86,9 @@ namespace Tests
             NetFTSensor axia = new NetFTSensor("127.0.0.25");
             axia.streamGage();
             waitFor(() => frameIs(axia, 1000, -2000, 3000, -4000, 5000, -6000));
-            axia.stopStreaming();
+            // A line sent ends the stand-in's session: it closes the connection while a line is read
+            axia.Write("\r\n");
+            Assert.True(Task.Run(() => axia.stopStreaming()).Wait(5000));
         }
 
         [Fact]

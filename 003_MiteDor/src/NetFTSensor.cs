@@ -98,6 +98,7 @@ namespace MiteDor
             catch (Exception ex)
             {
                 Console.WriteLine("Exception: " + ex.Message);
+                throw;
             }
 
             bckgndNetData.WorkerSupportsCancellation = true;
@@ -142,6 +143,7 @@ namespace MiteDor
             }
 
             htmlString = new StreamReader(webResponse.GetResponseStream(), Encoding.ASCII).ReadToEnd();
+            webResponse.Close();
 
             if (htmlString.Contains("Net F/T"))
             {
@@ -302,6 +304,8 @@ namespace MiteDor
             }
 
             htmlString = new StreamReader(webResponse.GetResponseStream(), Encoding.ASCII).ReadToEnd();
+            webResponse.GetResponseStream().Close();
+            webResponse.Close();
 
             // This matches the select element named setuserfilter together with all of its option
             // children. If the page has no such list, FormatException is thrown.
@@ -348,8 +352,6 @@ namespace MiteDor
                 optionCount++;
             }
 
-            webResponse.GetResponseStream().Close();
-            webResponse.Close();
             return filterOptions;
 
         }
@@ -508,7 +510,9 @@ namespace MiteDor
 
             do
             {
-                sb.Append((char)telnetSocket.GetStream().ReadByte());
+                int input = telnetSocket.GetStream().ReadByte();
+                if (input == -1) return null; //The sensor closed the connection
+                sb.Append((char)input);
             } while (!sb.ToString().EndsWith("\n"));
             return sb.ToString();
         }
@@ -543,12 +547,13 @@ namespace MiteDor
             // The frame holds six axis values followed by the status word, giving seven entries in
             // all.
             float[] nextFrame = new float[(axisSuffix.Length * 2) + 1];
+            int[] frame = readings; //The worker swaps in whole arrays, so this is one frame
             for (int i = 0; i < axisSuffix.Length * 2; i++)
             {
 
                 //Returns readings in counts
                 //We want to return units here
-                nextFrame[i] = readings[i];
+                nextFrame[i] = frame[i];
 
                 // Gage data stays in raw counts. Only F/T streaming is converted to force and
                 // torque units.
@@ -623,10 +628,6 @@ namespace MiteDor
 
             if (restart)
             {
-                // The stopped worker reports its end later, on the caller's thread, and stays busy until
-                // then, so the restarted stream gets a worker of its own.
-                bckgndNetData = new BackgroundWorker { WorkerSupportsCancellation = true, WorkerReportsProgress = true };
-                bckgndNetData.DoWork += new DoWorkEventHandler(bckgndNetData_DoWork);
                 if (ftData)
                     streamFT();
                 else
@@ -687,6 +688,10 @@ namespace MiteDor
                     netFt.stopRDTOutput();
                     bckgndNetData.CancelAsync();
                 }
+                // The cancelled worker reports its end later, on the caller's thread, and stays busy
+                // until then, so the next stream gets a worker of its own.
+                bckgndNetData = new BackgroundWorker { WorkerSupportsCancellation = true, WorkerReportsProgress = true };
+                bckgndNetData.DoWork += new DoWorkEventHandler(bckgndNetData_DoWork);
 
 
 
@@ -765,6 +770,7 @@ namespace MiteDor
             }
             else
             {
+                stopStreaming(); //If we're currently streaming somewhere else,  shut it down before we get started again
 
                 usingTelnet = true;
 
@@ -910,13 +916,15 @@ namespace MiteDor
                                 packetCounter++;
                                 lagCounter = 0;
 
-                                //Convert the 24 bytes after the header to the readings array (int = 4bytes * 6axes = 24bytes)
+                                //Convert the 24 bytes after the header to a new readings array (int = 4bytes * 6axes = 24bytes)
+                                int[] newReadings = new int[NUM_GAGES];
                                 for (int i = 0; i < NUM_GAGES; i++)
                                 {
                                     // Each gage is a big-endian 32-bit count. Gage i starts at
                                     // byte 12 + 4*i, so gage 5 occupies bytes 32 to 35.
-                                    readings[i] = BitConverter.ToInt32(networkToHostOrderSubArray(receiveBytes, 12 + (i * 4), 4), 0);
+                                    newReadings[i] = BitConverter.ToInt32(networkToHostOrderSubArray(receiveBytes, 12 + (i * 4), 4), 0);
                                 }
+                                readings = newReadings; //Swapped in whole, as in the telnet branch
 
                                 //Bytes 8 to 11 are the status
                                 status = BitConverter.ToUInt32(networkToHostOrderSubArray(receiveBytes, 8, 4), 0);
@@ -980,8 +988,8 @@ namespace MiteDor
 
                                 string data = ReadLine();
 
-                                // ReadLine returns null only when the socket reports it is not
-                                // connected, which ends the worker loop.
+                                // ReadLine returns null when the socket reports it is not
+                                // connected or the sensor closed it, which ends the worker loop.
                                 if (data == null) //Connection is closed
                                 {
 
@@ -1095,7 +1103,7 @@ namespace MiteDor
                         {
                             case (int)Verbs.IAC:
                                 //literal IAC = 255 escaped, so append char 255 to string
-                                sb.Append(inputverb);
+                                sb.Append((char)inputverb);
                                 break;
                             case (int)Verbs.DO:
                             case (int)Verbs.DONT:

@@ -165,6 +165,7 @@ namespace SensorStandIn
             {
                 send(string.Join(" ", counts(true).Select(g => (g & 0xFFFFFF).ToString("X6"))) + "\r\n");
             }
+            reader.ReadLine(); // the line that ended the stream is read, so the session closes cleanly
         }
 
         private void http(TcpClient client)
