@@ -14,7 +14,7 @@ namespace FTDataViewer
     public partial class frmDataViewer : Form
     {
         static readonly Color[] DEFAULT_COLORS = { Color.Red, Color.Green, Color.Blue, Color.DarkOrange, Color.Purple, Color.Teal };
-        // Instance fields, so that the constants of frmDataViewer.3.cs are set before these are built
+        // Instance fields, so that the constants of frmDataViewer.Units.cs are set before these are built
         private readonly float[] FORCE_TRANSFORMS = { N_SCALE_VALUE, N_TO_KN, N_TO_LBF, N_TO_KGF, N_TO_GF, N_TO_KLBF };
         private readonly float[] TORQUE_TRANSFORMS = { NM_SCALE_VALUE, NM_TO_NMM, NM_TO_KNM, NM_TO_LBFFT, NM_TO_KGFCM, NM_TO_LBFIN };
 
