@@ -78,7 +78,7 @@ namespace MiteDor
         /// <param name="hostname"> hostname of NetFT you want to connect too.  ex '192.168.1.1.'</param>
         public NetFTSensor(string hostname)
         {
-            readings = new int[6];
+            readings = new int[NUM_GAGES];
 
             udpcReadData = new UdpClient();
             // Only the first whitespace-separated token of hostname is used, and it must be a
@@ -119,14 +119,14 @@ namespace MiteDor
 
             // The setting page is fetched here to tell a Net F/T from an Axia. If the page matches
             // neither name, sensorType stays null.
-            string response = "http://" + ipeNetFT.Address?.ToString() + "/setting.htm";
+            string url = "http://" + ipeNetFT.Address?.ToString() + "/setting.htm";
 
-            HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(response);
+            HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url);
 
             string htmlString = "";
             CredentialCache credentialCache = new CredentialCache();
 
-            credentialCache.Add(new System.Uri(response), "basic", new NetworkCredential("<username>", "<password>"));
+            credentialCache.Add(new System.Uri(url), "basic", new NetworkCredential("<username>", "<password>"));
             request.Credentials = credentialCache;
 
             request.AllowAutoRedirect = false;
@@ -139,7 +139,7 @@ namespace MiteDor
 
             if (HttpStatusCode.OK != webResponse.StatusCode)
             {
-                throw new Exception("Bad response to requesting " + response + ": " + webResponse.StatusCode.ToString());
+                throw new Exception("Bad response to requesting " + url + ": " + webResponse.StatusCode.ToString());
             }
 
             htmlString = new StreamReader(webResponse.GetResponseStream(), Encoding.ASCII).ReadToEnd();
@@ -169,17 +169,17 @@ namespace MiteDor
             {
                 // The bias is sent as a TCP read-FT command. On failure the TCP interface is
                 // reopened and the command is retried once before giving up.
-                netFt.SendTCPReadFTCommand((ushort)0, false, true);
+                netFt.SendTCPReadFTCommand(0, false, true);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 netFt.OpenTCPInterface();
                 try
                 {
-                    netFt.SendTCPReadFTCommand((ushort)0, false, true);
+                    netFt.SendTCPReadFTCommand(0, false, true);
                 }
-                catch (Exception ex2)
+                catch (Exception)
                 {
                     throw new Exception("Connection is not being made. Restart");
                 }
@@ -282,14 +282,14 @@ namespace MiteDor
 
         public string[] getFilterOptions()
         {
-            string response = "http://" + ipeNetFT.Address?.ToString() + "/setting.htm";
+            string url = "http://" + ipeNetFT.Address?.ToString() + "/setting.htm";
 
-            HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(response);
+            HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url);
 
             string htmlString = "";
             CredentialCache credentialCache = new CredentialCache();
 
-            credentialCache.Add(new System.Uri(response), "basic", new NetworkCredential("<username>", "<password>"));
+            credentialCache.Add(new System.Uri(url), "basic", new NetworkCredential("<username>", "<password>"));
             request.Credentials = credentialCache;
 
             request.AllowAutoRedirect = false;
@@ -300,7 +300,7 @@ namespace MiteDor
 
             if (HttpStatusCode.OK != webResponse.StatusCode)
             {
-                throw new Exception("Bad response to requesting " + response + ": " + webResponse.StatusCode.ToString());
+                throw new Exception("Bad response to requesting " + url + ": " + webResponse.StatusCode.ToString());
             }
 
             htmlString = new StreamReader(webResponse.GetResponseStream(), Encoding.ASCII).ReadToEnd();
@@ -309,9 +309,9 @@ namespace MiteDor
 
             // This matches the select element named setuserfilter together with all of its option
             // children. If the page has no such list, FormatException is thrown.
-            string forcePattern = @"<\s*select[^>]*name\s*=\s*""setuserfilter""[^>]*>((?:\s*<option[^>]*>[^<]*</option\s*>\s*)*)</select[^>]*>";
+            string filterPattern = @"<\s*select[^>]*name\s*=\s*""setuserfilter""[^>]*>((?:\s*<option[^>]*>[^<]*</option\s*>\s*)*)</select[^>]*>";
 
-            Regex listBox = new Regex(forcePattern);
+            Regex listBox = new Regex(filterPattern);
             Match match = listBox.Match(htmlString);
             if (!match.Success) throw new FormatException("No match for listbox.");
 
@@ -622,8 +622,7 @@ namespace MiteDor
                 restart = true;
                 stopStreaming();
             }
-            uint sampleRate = (uint)rate;
-            netFt.writeSamplingRate(sampleRate);
+            netFt.writeSamplingRate((uint)rate);
             rdtRate = (uint)rate;
 
             if (restart)
@@ -753,12 +752,12 @@ namespace MiteDor
 
                 Byte[] sendBytes = new Byte[8] { 0x12, 0x34, 0x01, 0x02, 0x00, 0x00, 0x00, 0x00 };
 
-                udpcReadData.Send(sendBytes, 8, ipeNetFT);
+                udpcReadData.Send(sendBytes, sendBytes.Length, ipeNetFT);
 
                 IPEndPoint replyEndPoint = new IPEndPoint(IPAddress.Any, 0);
                 // This blocks until a reply arrives or the 100 ms receive timeout set in the
                 // constructor expires. A timeout throws a SocketException.
-                var receivedBytes = udpcReadData.Receive(ref replyEndPoint);
+                udpcReadData.Receive(ref replyEndPoint);
                 packetCounter = 0;
 
                 if (!bckgndNetData.IsBusy)
@@ -946,7 +945,7 @@ namespace MiteDor
                                     toLog += packetCounter.ToString() + ", ";
                                     toLog += RDTCounter.ToString() + ", ";
 
-                                    for (int i = 0; i < 6; i++)
+                                    for (int i = 0; i < NUM_GAGES; i++)
                                     {
                                         if (i < 3)
                                         {
