@@ -26,7 +26,7 @@ namespace FTDataViewer
         private Label[] gageLabels;
         private TextBox[] gageBoxes;
         private GraphSettingsValue graphSettings = new GraphSettingsValue();
-        private float[] highestPointIndices = new float[6];
+        private float[] highestPlottedValues = new float[6];
         private float[] highestRecorded = { float.NaN, float.NaN, float.NaN, float.NaN, float.NaN, float.NaN };
         private DateTime[] highestTimes = new DateTime[6];
         private Label[] legendColors;
@@ -342,8 +342,7 @@ namespace FTDataViewer
                 }
                 // This sits outside the OK branch, so the current settings are also persisted when
                 // the dialog is cancelled.
-                var converted = graphSettings.toStringCollection();
-                Settings.Default.GraphSettings = converted;
+                Settings.Default.GraphSettings = graphSettings.toStringCollection();
                 Settings.Default.Save();
                 frm.Dispose();
             }
@@ -534,9 +533,7 @@ namespace FTDataViewer
                 // Streaming is stopped before the file is loaded so live samples are not added to
                 // the charts that the loaded log fills.
                 if (reading) stopStreamAndLog();
-                string filename = ofd.FileName;
-
-                getChartDataFromFile(filename);
+                getChartDataFromFile(ofd.FileName);
             }
         }
 
@@ -548,7 +545,7 @@ namespace FTDataViewer
                 return;
 
 
-            string dateTimeSstring = "HH:mm:ss.fff";
+            string timeFormat = "HH:mm:ss.fff";
             DateTime now = System.DateTime.Now;
             for (int i = 0; i < 6; i++)
             {
@@ -595,12 +592,12 @@ namespace FTDataViewer
                     if (i < 3)
                     {
                         maxMinLabels[i].Text = " Max: " + transformedMaximums[i].ToString() + " " + fUnits[fUnit] + "\n" + " Min: " + transformedMinimums[i].ToString() + " " + fUnits[fUnit];
-                        timeLabels[i].Text = highestTimes[i].ToString(dateTimeSstring) + "\n" + lowestTimes[i].ToString(dateTimeSstring);
+                        timeLabels[i].Text = highestTimes[i].ToString(timeFormat) + "\n" + lowestTimes[i].ToString(timeFormat);
                     }
                     else
                     {
                         maxMinLabels[i].Text = " Max: " + transformedMaximums[i].ToString() + " " + tUnits[tUnit] + "\n" + " Min: " + transformedMinimums[i].ToString() + " " + tUnits[tUnit];
-                        timeLabels[i].Text = highestTimes[i].ToString(dateTimeSstring) + "\n" + lowestTimes[i].ToString(dateTimeSstring);
+                        timeLabels[i].Text = highestTimes[i].ToString(timeFormat) + "\n" + lowestTimes[i].ToString(timeFormat);
                     }
                 }
                 else
@@ -624,10 +621,10 @@ namespace FTDataViewer
             {
                 supersamplingCounter = 0;
                 timestamps.Add(now); //One timestamp for each point plotted
-                for (int i = 0; i < highestPointIndices.Length; i++)
+                for (int i = 0; i < highestPlottedValues.Length; i++)
                 {
-                    if (runningAverage[i] > highestPointIndices[i])
-                        highestPointIndices[i] = runningAverage[i];
+                    if (runningAverage[i] > highestPlottedValues[i])
+                        highestPlottedValues[i] = runningAverage[i];
                 }
 
                 // Count-based window: trimming happens before the append. With numPoints at 100, a
